@@ -470,6 +470,12 @@ namespace PaperRockScissor
 
                 theThrow[2] = 3;
             }
+            else
+            {
+                // Not a throw, so no round is played
+                txtInput.Text = "";
+                return;
+            }
 
             Update();
             txtInput.Text = "";
