@@ -49,6 +49,23 @@ namespace PaperRockScissor.Tests
             return Text(form, "lblScore");
         }
 
+        // A label after each round, from the 9th on, in which the computer picked algorithm 1
+        private static List<string> AlgorithmOneRounds(Func<int, char> letter, string label)
+        {
+            using (var form = Open())
+            {
+                var texts = new List<string>();
+                for (int round = 1; round <= 60; round++)
+                {
+                    Type(form, letter(round));
+                    if (round >= 9 && Text(form, "lblAlg") == "1")
+                        texts.Add(Text(form, label));
+                }
+                Assert.NotEmpty(texts);
+                return texts;
+            }
+        }
+
         [Fact]
         public void Start_OpensTheWindowAndStaysUp()
         {
@@ -78,18 +95,7 @@ namespace PaperRockScissor.Tests
         [Fact]
         public void Predict_AgainstAlwaysRock_AlgorithmOneThrowsPaper()
         {
-            using (var form = Open())
-            {
-                var algorithmOneThrows = new List<string>();
-                for (int round = 1; round <= 30; round++)
-                {
-                    Type(form, 'r');
-                    if (round >= 9 && Text(form, "lblAlg") == "1")
-                        algorithmOneThrows.Add(Text(form, "lblComp"));
-                }
-                Assert.NotEmpty(algorithmOneThrows);
-                Assert.All(algorithmOneThrows, thrown => Assert.Equal("PAPER", thrown));
-            }
+            Assert.All(AlgorithmOneRounds(round => 'r', "lblComp"), thrown => Assert.Equal("PAPER", thrown));
         }
 
         [Fact]
@@ -133,18 +139,7 @@ namespace PaperRockScissor.Tests
         [Fact]
         public void Predict_AlgorithmOneBeatsWhatFollowedThePersonsLastThrow()
         {
-            using (var form = Open())
-            {
-                var algorithmOneWinners = new List<string>();
-                for (int round = 1; round <= 60; round++)
-                {
-                    Type(form, "prs"[round % 3]);
-                    if (round >= 9 && Text(form, "lblAlg") == "1")
-                        algorithmOneWinners.Add(Text(form, "lblWinner"));
-                }
-                Assert.NotEmpty(algorithmOneWinners);
-                Assert.All(algorithmOneWinners, winner => Assert.Equal("computer", winner));
-            }
+            Assert.All(AlgorithmOneRounds(round => "prs"[round % 3], "lblWinner"), winner => Assert.Equal("computer", winner));
         }
 
         [Fact]
