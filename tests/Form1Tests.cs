@@ -155,12 +155,14 @@ namespace PaperRockScissor.Tests
                     Type(form, "prs"[humanThrows.Next(3)]);
                     int computer = Code(Text(form, "lblComp"));
                     string algorithm = Text(form, "lblAlg");
-                    if (round >= 9 && algorithm == "2")
-                        Assert.Equal(Beats[Beats[last]], computer);
-                    if (round >= 9 && algorithm == "3")
-                        Assert.Equal(Beats[last], computer);
                     if (round >= 9)
+                    {
+                        if (algorithm == "2")
+                            Assert.Equal(Beats[Beats[last]], computer);
+                        if (algorithm == "3")
+                            Assert.Equal(Beats[last], computer);
                         seen.Add(algorithm);
+                    }
                     last = computer;
                 }
                 Assert.Contains("2", seen);
