@@ -365,6 +365,8 @@ namespace PaperRockScissor
 
         private void txtInput_KeyDown(object sender, KeyEventArgs e)
         {
+            // Clear what Display wrote, so the box holds only the key's letter
+            txtInput.Text = "";
             int throwVal = 0;
             if (predicting)
             {
