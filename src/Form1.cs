@@ -373,7 +373,7 @@ namespace PaperRockScissor
                 int total = winTotals[1] + winTotals[2] + winTotals[3];
                 if (total == 0)
                 {
-                    total = 4;
+                    total = 3;
                     winTotals[1] = 1;
                     winTotals[2] = 1;
                     winTotals[3] = 1;
