@@ -47,8 +47,7 @@ namespace PaperRockScissor
 
         public void shiftWins(object lastRound, object whichAlg)
         {
-            var loopTo = 9;
-            for (int k = 1; k <= loopTo; k++)
+            for (int k = 1; k <= 9; k++)
             {
                 if (Equals(whichAlg, 1))
                 {
@@ -81,8 +80,7 @@ namespace PaperRockScissor
         // Basically an "insert at the end and push everything back" function
         public void shiftDown(object lastThrow)
         {
-            var loopTo = 14;
-            for (int j = 1; j <= loopTo; j++)
+            for (int j = 1; j <= 14; j++)
             {
                 humanInputs[j] = humanInputs[j + 1];
             }
@@ -92,8 +90,7 @@ namespace PaperRockScissor
 
         public void clearData()
         {
-            var loopTo = 3;
-            for (int j = 1; j <= loopTo; j++)
+            for (int j = 1; j <= 3; j++)
             {
                 afterPaper[j] = 0;
                 afterRock[j] = 0;
@@ -348,8 +345,7 @@ namespace PaperRockScissor
                 }
             }
 
-            var loopTo = 10;
-            for (var j = 1; j <= loopTo; j++)
+            for (int j = 1; j <= 10; j++)
             {
                 winTotals[1] = winTotals[1] + algOneWins[j];
                 winTotals[2] = winTotals[2] + algTwoWins[j];
@@ -530,8 +526,7 @@ namespace PaperRockScissor
 
         private void Display_Click(object sender, EventArgs e)
         {
-            int loopTo = inputNum - 1;
-            for (int i = 1; i <= loopTo; i++)
+            for (int i = 1; i <= inputNum - 1; i++)
             {
                 txtInput.Text = txtInput.Text + Conversions.ToString(humanInputs[i]);
             }
