@@ -45,15 +45,15 @@ namespace PaperRockScissor
         private int selectedAlg;
         private int lastCompSelect;
 
-        public void shiftWins(object lastRound, object whichAlg)
+        public void shiftWins(int lastRound, int whichAlg)
         {
             for (int k = 1; k <= 9; k++)
             {
-                if (Equals(whichAlg, 1))
+                if (whichAlg == 1)
                 {
                     algOneWins[k] = algOneWins[k + 1];
                 }
-                else if (Equals(whichAlg, 2))
+                else if (whichAlg == 2)
                 {
                     algTwoWins[k] = algTwoWins[k + 1];
                 }
@@ -63,29 +63,29 @@ namespace PaperRockScissor
                 }
             }
 
-            if (Equals(whichAlg, 1))
+            if (whichAlg == 1)
             {
-                algOneWins[10] = Convert.ToInt32(lastRound);
+                algOneWins[10] = lastRound;
             }
-            else if (Equals(whichAlg, 2))
+            else if (whichAlg == 2)
             {
-                algTwoWins[10] = Convert.ToInt32(lastRound);
+                algTwoWins[10] = lastRound;
             }
             else
             {
-                algThreeWins[10] = Convert.ToInt32(lastRound);
+                algThreeWins[10] = lastRound;
             }
         }
 
         // Basically an "insert at the end and push everything back" function
-        public void shiftDown(object lastThrow)
+        public void shiftDown(int lastThrow)
         {
             for (int j = 1; j <= 14; j++)
             {
                 humanInputs[j] = humanInputs[j + 1];
             }
 
-            humanInputs[15] = Convert.ToInt32(lastThrow);
+            humanInputs[15] = lastThrow;
         }
 
         public void clearData()
@@ -210,7 +210,7 @@ namespace PaperRockScissor
             toWinThree = theWin[lastCompSelect];
         }
 
-        public void whoWinsRound(object whichAlg)
+        public void whoWinsRound(int whichAlg)
         {
             // Check which human throw beat which of algorithm computer predictions
             winTotals[1] = 0;
@@ -247,7 +247,7 @@ namespace PaperRockScissor
 
             if (string.Compare(winner, "computer", false) == 0)
             {
-                if (Equals(selectedAlg, whichAlg))
+                if (selectedAlg == whichAlg)
                 {
                     // Increment counts to display and pick algorithm
                     winCounts[1] = winCounts[1] + 1;
@@ -257,7 +257,7 @@ namespace PaperRockScissor
                 // Put a 1 in the cell that represents
                 // the algorithm that won this round, so we can keep win percentages of
                 // each algorithm for the last 10 rounds
-                if (Equals(whichAlg, 1))
+                if (whichAlg == 1)
                 {
                     if (inputNum > 10)
                     {
@@ -269,7 +269,7 @@ namespace PaperRockScissor
                         algOneWins[inputNum] = algOneWins[inputNum] + 1;
                     }
                 }
-                else if (Equals(whichAlg, 2))
+                else if (whichAlg == 2)
                 {
                     if (inputNum > 10)
                     {
@@ -294,19 +294,19 @@ namespace PaperRockScissor
             }
             else if (string.Compare(winner, "human", false) == 0)
             {
-                if (Equals(selectedAlg, whichAlg))
+                if (selectedAlg == whichAlg)
                 {
                     winCounts[2] = winCounts[2] + 1;
                 }
                 // Algorithm that the human wins, so record a 0 for it
-                if (Equals(whichAlg, 1))
+                if (whichAlg == 1)
                 {
                     if (inputNum > 10)
                     {
                         shiftWins(0, 1);
                     }
                 }
-                else if (Equals(whichAlg, 2))
+                else if (whichAlg == 2)
                 {
                     if (inputNum > 10)
                     {
@@ -320,19 +320,19 @@ namespace PaperRockScissor
             }
             else // Neither the human or computer won
             {
-                if (Equals(selectedAlg, whichAlg))
+                if (selectedAlg == whichAlg)
                 {
                     winCounts[3] = winCounts[3] + 1;
                 }
 
-                if (Equals(whichAlg, 1))
+                if (whichAlg == 1)
                 {
                     if (inputNum > 10)
                     {
                         shiftWins(0, 1);
                     }
                 }
-                else if (Equals(whichAlg, 2))
+                else if (whichAlg == 2)
                 {
                     if (inputNum > 10)
                     {
@@ -352,7 +352,7 @@ namespace PaperRockScissor
                 winTotals[3] = winTotals[3] + algThreeWins[j];
             }
 
-            if (Equals(whichAlg, selectedAlg))
+            if (whichAlg == selectedAlg)
             {
                 lblWinner.Text = winner;
                 lblVal.Text = Conversions.ToString(theThrow[2]) + " " + Conversions.ToString(theThrow[1]);
