@@ -181,7 +181,7 @@ namespace PaperRockScissor
             randomNum = (int)Math.Round(VBMath.Rnd() * 40f);
             randomNum = randomNum % (afterPCounts + afterRCounts + afterSCounts);
             randomNum = randomNum + 1;
-            if (randomNum > afterPCounts & randomNum < afterPCounts + afterRCounts + 1)
+            if (randomNum > afterPCounts && randomNum < afterPCounts + afterRCounts + 1)
             {
                 toWin = 2;
             }
@@ -216,27 +216,27 @@ namespace PaperRockScissor
             winTotals[1] = 0;
             winTotals[2] = 0;
             winTotals[3] = 0;
-            if (theThrow[1] == 1 & theThrow[2] == 2) // COMP PAPER HUMAN ROCK 
+            if (theThrow[1] == 1 && theThrow[2] == 2) // COMP PAPER HUMAN ROCK 
             {
                 winner = "computer";
             }
-            else if (theThrow[1] == 2 & theThrow[2] == 3) // COMP ROCK, HUMAN SCISSOR
+            else if (theThrow[1] == 2 && theThrow[2] == 3) // COMP ROCK, HUMAN SCISSOR
             {
                 winner = "computer";
             }
-            else if (theThrow[1] == 3 & theThrow[2] == 1) // COMP SCISSORS, HUMAN PAPER
+            else if (theThrow[1] == 3 && theThrow[2] == 1) // COMP SCISSORS, HUMAN PAPER
             {
                 winner = "computer";
             }
-            else if (theThrow[2] == 1 & theThrow[1] == 2) // HUMAN PAPER, COMP ROCK
+            else if (theThrow[2] == 1 && theThrow[1] == 2) // HUMAN PAPER, COMP ROCK
             {
                 winner = "human";
             }
-            else if (theThrow[2] == 2 & theThrow[1] == 3) // HUMAN ROCK, COMP SCISSOR
+            else if (theThrow[2] == 2 && theThrow[1] == 3) // HUMAN ROCK, COMP SCISSOR
             {
                 winner = "human";
             }
-            else if (theThrow[2] == 3 & theThrow[1] == 1) // HUMAN SCISSOR, COMP PAPER
+            else if (theThrow[2] == 3 && theThrow[1] == 1) // HUMAN SCISSOR, COMP PAPER
             {
                 winner = "human";
             }
@@ -245,7 +245,7 @@ namespace PaperRockScissor
                 winner = "draw";
             }
 
-            if (string.Compare(winner, "computer", false) == 0)
+            if (winner == "computer")
             {
                 if (selectedAlg == whichAlg)
                 {
@@ -292,7 +292,7 @@ namespace PaperRockScissor
                 }
 
             }
-            else if (string.Compare(winner, "human", false) == 0)
+            else if (winner == "human")
             {
                 if (selectedAlg == whichAlg)
                 {
@@ -378,7 +378,7 @@ namespace PaperRockScissor
                 throwVal = (int)Math.Round(VBMath.Rnd() * 100f);
                 throwVal = throwVal % total;
                 throwVal = throwVal + 1;
-                if (throwVal > winTotals[1] & throwVal < winTotals[1] + winTotals[2] + 1)
+                if (throwVal > winTotals[1] && throwVal < winTotals[1] + winTotals[2] + 1)
                 {
                     throwVal = toWinTwo;
                     selectedAlg = 2;
@@ -422,7 +422,7 @@ namespace PaperRockScissor
         private void txtInput_KeyUp(object sender, KeyEventArgs e)
         {
             // Get the current inputs
-            if (string.Compare(txtInput.Text, "P", false) == 0 | string.Compare(txtInput.Text, "p", false) == 0)
+            if (txtInput.Text == "P" || txtInput.Text == "p")
             {
                 lblU.Text = "PAPER";
                 if (inputNum == 16)
@@ -438,7 +438,7 @@ namespace PaperRockScissor
 
                 theThrow[2] = 1;
             }
-            else if (string.Compare(txtInput.Text, "R", false) == 0 | string.Compare(txtInput.Text, "r", false) == 0)
+            else if (txtInput.Text == "R" || txtInput.Text == "r")
             {
                 lblU.Text = "ROCK";
                 if (inputNum == 16)
@@ -453,7 +453,7 @@ namespace PaperRockScissor
 
                 theThrow[2] = 2;
             }
-            else if (string.Compare(txtInput.Text, "S", false) == 0 | string.Compare(txtInput.Text, "s", false) == 0)
+            else if (txtInput.Text == "S" || txtInput.Text == "s")
             {
                 lblU.Text = "SCISSORS";
                 if (inputNum == 16)
