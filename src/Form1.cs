@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace PaperRockScissor
 {
@@ -355,7 +354,7 @@ namespace PaperRockScissor
             if (whichAlg == selectedAlg)
             {
                 lblWinner.Text = winner;
-                lblVal.Text = Conversions.ToString(theThrow[2]) + " " + Conversions.ToString(theThrow[1]);
+                lblVal.Text = theThrow[2] + " " + theThrow[1];
             }
         }
 
@@ -416,7 +415,7 @@ namespace PaperRockScissor
 
             theThrow[1] = throwVal;
             lastCompSelect = throwVal;
-            lblAlg.Text = Conversions.ToString(selectedAlg);
+            lblAlg.Text = selectedAlg.ToString();
         }
 
         private void txtInput_KeyUp(object sender, KeyEventArgs e)
@@ -528,10 +527,10 @@ namespace PaperRockScissor
         {
             for (int i = 1; i <= inputNum - 1; i++)
             {
-                txtInput.Text = txtInput.Text + Conversions.ToString(humanInputs[i]);
+                txtInput.Text = txtInput.Text + humanInputs[i];
             }
 
-            lblScore.Text = "Human: " + Conversions.ToString(winCounts[2]) + " Computer: " + Conversions.ToString(winCounts[1]) + " Draw: " + Conversions.ToString(winCounts[3]);
+            lblScore.Text = "Human: " + winCounts[2] + " Computer: " + winCounts[1] + " Draw: " + winCounts[3];
         }
     }
 }
