@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Configuration;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.VisualBasic.CompilerServices;
@@ -17,7 +16,7 @@ namespace PaperRockScissor.My
     {
         private static bool addedHandler;
         private static MySettings defaultInstance = (MySettings)SettingsBase.Synchronized(new MySettings());
-        private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+        private static object addedHandlerLockObject = new object();
 
         [DebuggerNonUserCode, EditorBrowsable(EditorBrowsableState.Advanced)]
         private static void AutoSaveSettings(object sender, EventArgs e)
@@ -33,21 +32,13 @@ namespace PaperRockScissor.My
             {
                 if (!addedHandler)
                 {
-                    object addedHandlerLockObject = PaperRockScissor.My.MySettings.addedHandlerLockObject;
-                    ObjectFlowControl.CheckForSyncLockOnValueType(addedHandlerLockObject);
-                    System.Threading.Monitor.Enter(addedHandlerLockObject);
-
-                    try
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {
                             MyProject.Application.Shutdown += AutoSaveSettings;
                             addedHandler = true;
                         }
-                    }
-                    finally
-                    {
-                        System.Threading.Monitor.Exit(addedHandlerLockObject);
                     }
                 }
                 return defaultInstance;

@@ -21,8 +21,7 @@ namespace PaperRockScissor.My.Resources
             {
                 if (resourceMan is null)
                 {
-                    ResourceManager temp0 = new ResourceManager("PaperRockScissor.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp0;
+                    resourceMan = new ResourceManager("PaperRockScissor.Resources", typeof(Resources).Assembly);
                 }
 
                 return resourceMan;
